@@ -20,7 +20,7 @@ public class SubObjectiveTrigger : MonoBehaviour {
         if (isEnabled)
         {
             LevelObject.Objective_triggered += ObjectiveTriggered;
-            LevelObject.Objective_Complete += showObjecitvieComplete;
+            LevelObject.Objective_Complete += showObjectiveComplete;
         }
         
     }
@@ -52,7 +52,7 @@ public class SubObjectiveTrigger : MonoBehaviour {
             }
         }
     }
-    void showObjecitvieComplete(GameObject subObjective)
+    void showObjectiveComplete(GameObject subObjective)
     {
         LevelObject levelObject = subObjective.GetComponent<LevelObject>();
         if (levelObject.GetType().Name=="RemoveIceObjective")
@@ -84,7 +84,7 @@ public class SubObjectiveTrigger : MonoBehaviour {
             // Without this, the static events keep calling this component after it is disabled or
             // destroyed.
             LevelObject.Objective_triggered -= ObjectiveTriggered;
-            LevelObject.Objective_Complete -= showObjecitvieComplete;
+            LevelObject.Objective_Complete -= showObjectiveComplete;
 
         }
 

@@ -42,9 +42,9 @@ public class SubObjectiveTrigger : MonoBehaviour {
             if(areaBar!=null)
             {
                 Vector3 areaBarValue=areaBar.rectTransform.localScale;
-                // The casts avoid integer division: 3 of 12 blocks gives 0.25. A TotalBlocks of
+                // The cast avoids integer division: 3 of 12 blocks gives 0.25. A TotalBlocks of
                 // zero gives infinity or NaN, not an exception.
-                float val = (float)dst.NumberOFBlockToRemove/(float)dst.TotalBlocks;
+                float val = (float)dst.NumberOFBlockToRemove/dst.TotalBlocks;
                 Debug.Log("float val:"+val);
                 // Only x is scaled, so the bar shrinks horizontally and keeps its height.
                 areaBarValue.x = val;
@@ -68,7 +68,7 @@ public class SubObjectiveTrigger : MonoBehaviour {
                 if(areaBar!=null)
                 {
                     Vector3 areaBarValue=areaBar.rectTransform.localScale;
-                    float val = (float)next.NumberOFBlockToRemove/(float)next.TotalBlocks;
+                    float val = (float)next.NumberOFBlockToRemove/next.TotalBlocks;
                     areaBarValue.x = val;
                     areaBar.rectTransform.localScale  = areaBarValue;
                 }
